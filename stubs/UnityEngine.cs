@@ -7,57 +7,46 @@ using System.Reflection;
 
 namespace UnityEngine {
 	public class HideInInspector : Attribute { }
-	public class AddComponentMenu : Attribute {
-		public AddComponentMenu(string menuName) { }
-	}
-	public class RequireComponent : Attribute {
-		public RequireComponent(Type requiredComponent) { }
-	}
+	public class AddComponentMenu(string menuName) : Attribute { }
+	public class RequireComponent(Type requiredComponent) : Attribute { }
 
-	public struct Vector3 {
-		public float x, y, z;
-		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public static Vector3 forward => new Vector3(0f, 0f, 1f);
-		public static Vector3 down => new Vector3(0f, -1f, 0f);
-		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
+	public record struct Vector3(float x, float y, float z) {
+		public static Vector3 forward => new(0f, 0f, 1f);
+		public static Vector3 down => new(0f, -1f, 0f);
+		public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
+		public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
 		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
 	}
 
-	public struct Quaternion {
-		public float x, y, z, w;
-		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+	public record struct Quaternion(float x, float y, float z, float w) {
+		public static Quaternion identity => new(0f, 0f, 0f, 1f);
 
 		// Unity's order: about z, then x, then y.
 		internal static Quaternion Euler(Vector3 e) => Axis(0f, 1f, 0f, e.y) * Axis(1f, 0f, 0f, e.x) * Axis(0f, 0f, 1f, e.z);
 		static Quaternion Axis(float x, float y, float z, float degrees) {
 			var half = degrees * Math.PI / 360.0;
 			var s = (float)Math.Sin(half);
-			return new Quaternion(x * s, y * s, z * s, (float)Math.Cos(half));
+			return new(x * s, y * s, z * s, (float)Math.Cos(half));
 		}
-		public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
+		public static Quaternion operator *(Quaternion a, Quaternion b) => new(
 			a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
 			a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
 			a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
 			a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
 		public static Vector3 operator *(Quaternion q, Vector3 v) {
 			var r = q * new Quaternion(v.x, v.y, v.z, 0f) * new Quaternion(-q.x, -q.y, -q.z, q.w);
-			return new Vector3(r.x, r.y, r.z);
+			return new(r.x, r.y, r.z);
 		}
 	}
 
-	public struct Rect {
-		public float x, y, width, height;
-		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-	}
+	public record struct Rect(float x, float y, float width, float height);
 
 	public static class Mathf {
 		public static float Abs(float f) => Math.Abs(f);
 	}
 
 	public static class Random {
-		static readonly System.Random random = new System.Random();
+		static readonly System.Random random = new();
 		public static int Range(int min, int max) => random.Next(min, max);
 	}
 
@@ -79,8 +68,8 @@ namespace UnityEngine {
 		}
 
 		// Copies the original's object: a new component of each type, with its public fields.
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object {
-			var from = original as GameObject ?? ((Component)(Object)original).gameObject;
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Component {
+			var from = original.gameObject;
 			var clone = new GameObject(from.name + "(Clone)") { tag = from.tag };
 			foreach (var c in from.components.Skip(1)) {
 				var copy = clone.AddComponent(c.GetType());
@@ -90,14 +79,14 @@ namespace UnityEngine {
 			}
 			clone.transform.position = position;
 			clone.transform.rotation = rotation;
-			return (T)(original is GameObject ? clone : (Object)clone.components[from.components.IndexOf((Component)(Object)original)]);
+			return (T)clone.components[from.components.IndexOf(original)];
 		}
 	}
 
 	public class GameObject : Object {
 		public string name;
 		public string tag = "Untagged";
-		internal readonly List<Component> components = new List<Component>();
+		internal readonly List<Component> components = new();
 
 		public GameObject(string name) {
 			this.name = name;
@@ -122,11 +111,7 @@ namespace UnityEngine {
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
 		public void SendMessage(string methodName) {
-			var received = false;
-			foreach (var c in gameObject.components.ToList()) {
-				received |= Engine.Send(c, methodName);
-			}
-			if (!received) {
+			if (gameObject.components.ToList().Count(c => Engine.Send(c, methodName)) == 0) {
 				Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
 			}
 		}
@@ -177,8 +162,8 @@ namespace UnityEngine {
 
 	// The host's side: what the engine does each frame.
 	public static class Engine {
-		public static readonly List<GameObject> Objects = new List<GameObject>();
-		internal static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
+		public static readonly List<GameObject> Objects = new();
+		internal static readonly List<(Object obj, float at)> doomed = new();
 		internal static (float x, float y)? click;
 		internal static bool unload;
 
@@ -202,7 +187,7 @@ namespace UnityEngine {
 			}
 		}
 
-		// Sends the message to the behaviours in the given state: 0 new, 1 awake, 2 started.
+		// state: 0 new, 1 awake, 2 started
 		static void Each(string message, int state) {
 			foreach (var b in Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => b.state == state).ToList()) {
 				if (state < 2) {

@@ -6,7 +6,7 @@ using Xunit;
 // The engine stand-in is static, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts on an empty scene and reads what the frames print.
+// Each test starts on an empty scene.
 public abstract class EngineTest {
 	protected readonly StringWriter output = new StringWriter();
 

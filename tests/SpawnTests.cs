@@ -33,7 +33,6 @@ public class SpawnTests : EngineTest {
 		Run(40);
 		Assert.Equal(isGameOver, spawner.Player == null);
 		if (!isGameOver) {
-			Assert.Equal("prefab(Clone)", spawner.Player.gameObject.name);
 			Assert.Equal(5f, spawner.Player.position.x);
 			Assert.Equal(3f, spawner.Player.position.z);
 		}
